@@ -1,0 +1,15 @@
+using Landarel.Dto.Messages;
+
+namespace Landarel.Dto.IDP.Messages;
+
+public class ClientResponseMessage : ResponseMessage
+{
+    public ICollection<ClientDto> Clients { get; set; }
+
+    public ClientResponseMessage() { }
+
+    public ClientResponseMessage(ClientDto client) 
+    {
+        Clients = new List<ClientDto>() { client };
+    }
+}

@@ -1,0 +1,10 @@
+using Landarel.Dto.Documents.Data;
+
+namespace Landarel.Dto.Messages.Documents
+{
+    public class DataSetRequestMessage : RequestMessage
+    {
+        public int? Id { get; set; }
+        public DataSetDto? DataSet { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Landarel.Dto.Documents.Data;
+
+namespace Landarel.Dto.Messages.Documents
+{
+    public class DataSetResponseMessage : ResponseMessage
+    {
+        public ICollection<DataSetDto>? DataSets { get; set; }
+    }
+}

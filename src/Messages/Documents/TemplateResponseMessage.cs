@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Landarel.Dto.Documents.Templates;
+
+namespace Landarel.Dto.Messages.Documents
+{
+    public class TemplateResponseMessage : ResponseMessage
+    {
+        public ICollection<TemplateDto>? Templates { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Landarel.Dto.Messages
+{
+    public class TermRequestMessage : RequestMessage
+    {
+        public TermDto? Term { get; set; }
+    }
+}

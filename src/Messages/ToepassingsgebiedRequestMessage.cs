@@ -1,0 +1,9 @@
+namespace Landarel.Dto.Messages
+{
+    public class ToepassingsgebiedRequestMessage : RequestMessage
+    {
+        public ToepassingsgebiedDto? Toepassingsgebied { get; set; }
+        public VoorbeeldRolDto? VoorbeeldRol { get; set; }
+        public int? GebaseerdOpId { get; set; }
+    }
+}
