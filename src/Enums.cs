@@ -39,3 +39,56 @@ public enum CorrigerendeMaatregelStatus
     Afgerond = 20,
     Verwijderd = 21
 }
+
+public enum Periode
+{
+    EENMALIG = 0,
+    MAANDELIJKS = 1,
+    JAARLIJKS = 2,
+}
+
+public enum BedrijfsInitialisatieStatus
+{
+    Nieuw = 0,
+    Afgerond = 1,
+}
+
+public enum DocumentStatus
+{
+    Concept = 0,
+    Goedgekeurd = 1,
+    Vastgesteld = 2,
+    Afgekeurd = 3,
+}
+
+public enum DocumentActie
+{
+    Opstellen = 0,
+    Goedkeuren = 1,
+    Vaststellen = 2,
+}
+
+public enum ReviewStatus
+{
+    Aangevraagd = 0,
+    Uitgevoerd = 1,
+}
+
+public enum TaakuitvoeringStatus
+{
+    Gepland = 0,
+    Uitgevoerd = 1,
+}
+
+public enum BusinessObjectStatus
+{
+    Concept = 0,
+    Gepubliceerd = 1,
+}
+
+public enum Toepasselijkheid
+{
+    [Description("Niet van toepassing")] NietVanToepassing = 0,
+    Advies = 1,
+    Verplicht = 2,
+}
