@@ -38,6 +38,9 @@ namespace Landarel.Dto
             Beschrijving = baseDto.Beschrijving;
             Effect = baseDto.Effect;
             Oorzaak = baseDto.Oorzaak;
+            GeconstateerdBijId = baseDto.GeconstateerdBijId;
+            BetrekkingOpBepalingId = baseDto.BetrekkingOpBepalingId;
+            BetrekkingOpBijlageId = baseDto.BetrekkingOpBijlageId;
             Status = baseDto.Status;
 
             var ids = baseDto.CorrigerendeMaatregelen.Select(f => f.Id).ToList();

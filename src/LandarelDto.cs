@@ -517,11 +517,7 @@ namespace Landarel.Dto
         public IDictionary<int, string> OpenFeedback { get; set; } = new Dictionary<int, string>();
         public ICollection<int> ImplementeertBepalingIds { get; set; } = new List<int>();
 
-        /// <summary>
-        /// Has no initializer, so ToepassingsgebiedIds is null until a value is assigned or
-        /// deserialized.
-        /// </summary>
-        private ICollection<int> _toepassingsgebiedIds;
+        private ICollection<int> _toepassingsgebiedIds = new List<int>();
 
         public ICollection<int> ToepassingsgebiedIds
         {
@@ -547,9 +543,13 @@ namespace Landarel.Dto
             this.Status = origineel.Status;
             this.Code = origineel.Code;
             this.Tekst = origineel.Tekst;
+            this.GebaseerdOpId = origineel.GebaseerdOpId;
+            this.Toelichting = origineel.Toelichting;
             this.Versie = origineel.Versie;
             this.GeldigVanaf = origineel.GeldigVanaf;
             this.GeldigTot = origineel.GeldigTot;
+            this.Gekoppeld = origineel.Gekoppeld;
+            this.IsNieuwereVersieAanwezig = origineel.IsNieuwereVersieAanwezig;
             this.Criteria.Clear();
             foreach (var toepasselijkheid in origineel.Criteria)
             {
@@ -641,11 +641,7 @@ namespace Landarel.Dto
         public DateTime? GeldigVanaf { get; set; }
         public DateTime? GeldigTot { get; set; }
 
-        /// <summary>
-        /// A public field rather than a property, so System.Text.Json serializes it only when field
-        /// inclusion is enabled in its options.
-        /// </summary>
-        public ICollection<int> CriteriumIds = new List<int>();
+        public ICollection<int> CriteriumIds { get; set; } = new List<int>();
         public IDictionary<int, string> OpenFeedback { get; set; } = new Dictionary<int, string>();
         public ICollection<int> BronIds { get; set; } = new List<int>();
         public ICollection<int> RisicosoortIds { get; set; } = new List<int>();

@@ -24,6 +24,20 @@ public class JsonTests
         Assert.DoesNotContain(nameof(RisicoDto.RisicoWaarde), JsonSerializer.Serialize(risico));
     }
 
+    [Fact]
+    public void IdCollectionsSurviveRoundTrip()
+    {
+        var gebied = new ToepassingsgebiedDto { Id = 1, CriteriumIds = { 1, 2 } };
+        var verantwoordelijkheid = new VerantwoordelijkheidDto();
+        verantwoordelijkheid.ToepassingsgebiedIds.Add(7);
+
+        var gebiedTerug = Assert.Single(RoundTrip(new ToepassingsgebiedResponseMessage(gebied)).Toepassingsgebieden!);
+        var tekstregelTerug = RoundTrip(new VerantwoordelijkheidRequestMessage { Tekstregel = verantwoordelijkheid }).Tekstregel!;
+
+        Assert.Equal(new[] { 1, 2 }, gebiedTerug.CriteriumIds);
+        Assert.Equal(new[] { 7 }, tekstregelTerug.ToepassingsgebiedIds);
+    }
+
     public static TheoryData<HerhalingDto> Herhalingen => new()
     {
         new DagelijkseHerhalingDto { Id = 1, Interval = 2, IedereWerkdag = true },

@@ -9,6 +9,9 @@ public class UndoTests
         {
             Id = 1,
             Beschrijving = "Lek",
+            GeconstateerdBijId = 7,
+            BetrekkingOpBepalingId = 8,
+            BetrekkingOpBijlageId = 9,
             CorrigerendeMaatregelen =
             {
                 new CorrigerendeMaatregelDto { Id = 2, Beschrijving = "Dichten", ToestemmingVerleendDoorIds = { 5 } },
@@ -20,12 +23,15 @@ public class UndoTests
         {
             Id = 1,
             Beschrijving = "Gewijzigd",
+            GeconstateerdBijId = 17,
+            BetrekkingOpBijlageId = 19,
             CorrigerendeMaatregelen = { new CorrigerendeMaatregelDto { Id = 1 }, blijvend },
         };
 
         afwijking.Reset(origineel);
 
         Assert.Equal("Lek", afwijking.Beschrijving);
+        Assert.Equal((7, 8, 9), (afwijking.GeconstateerdBijId, afwijking.BetrekkingOpBepalingId, afwijking.BetrekkingOpBijlageId));
         Assert.Equal(new[] { 2, 3 }, afwijking.CorrigerendeMaatregelen.Select(m => m.Id));
         Assert.Same(blijvend, afwijking.CorrigerendeMaatregelen.First());
         Assert.Equal("Dichten", blijvend.Beschrijving);
@@ -54,7 +60,7 @@ public class UndoTests
     [Fact]
     public void ResetTakesIsModifiedFromTheOriginal()
     {
-        var origineel = new TaakDto { Id = Guid.NewGuid(), Code = "T1", Tekst = "Controleer" };
+        var origineel = new TaakDto { Id = Guid.NewGuid(), Code = "T1", Tekst = "Controleer", GebaseerdOpId = Guid.NewGuid(), Toelichting = "Jaarlijks" };
         var taak = new TaakDto();
 
         taak.Reset(origineel);
@@ -62,10 +68,14 @@ public class UndoTests
 
         origineel.SetUnmodified();
         taak.Tekst = "Gewijzigd";
+        taak.Toelichting = "Gewijzigd";
+        taak.GebaseerdOpId = null;
         taak.Reset(origineel);
 
         Assert.False(taak.IsModified);
         Assert.Equal("Controleer", taak.Tekst);
+        Assert.Equal("Jaarlijks", taak.Toelichting);
+        Assert.Equal(origineel.GebaseerdOpId, taak.GebaseerdOpId);
     }
 
     [Fact]
