@@ -135,11 +135,7 @@ public class JsonTests
             new ContainerDto { Id = 6, Name = "Groep", Children = { new IntTypeDto { Id = 8, Name = "Genest", Max = 3 } } },
             new CalculatedTypeDto { Id = 7, Name = "Totaal", Calculation = "[2]*2", Format = "0.00" },
         };
-        var container = new ContainerDto { Id = 9, Name = "Formulier" };
-        foreach (var type in typen)
-        {
-            container.Children.Add(type);
-        }
+        var container = new ContainerDto { Id = 9, Name = "Formulier", Children = typen.ToList() };
         var tabel = new TableModelDto
         {
             Id = 10, Name = "Register", Description = "Risico's", TemplateIds = { 1, 2 },
