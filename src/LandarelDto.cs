@@ -260,8 +260,9 @@ namespace Landarel.Dto
         public DateTime? Uitgevoerd { get; set; }
 
         /// <summary>
-        /// Copies the scalar fields and refills its own Bijlagen list with the original's items.
-        /// The list is independent afterwards, but the BijlageDto elements themselves are shared.
+        /// Copies the scalar fields, refills its own Bijlagen list with the original's items and
+        /// copies AfgekeurdeBijlagen into a new list. The lists are independent afterwards, but the
+        /// BijlageDto elements themselves are shared.
         /// </summary>
         public override void Reset(TaakuitvoeringDto taakuitvoering)
         {
@@ -281,6 +282,7 @@ namespace Landarel.Dto
             {
                 Bijlagen.Add(bijlage);
             }
+            AfgekeurdeBijlagen = new List<BijlageDto>(taakuitvoering.AfgekeurdeBijlagen);
             base.Reset(taakuitvoering);
         }
     }
@@ -535,7 +537,8 @@ namespace Landarel.Dto
         /// <summary>
         /// Assigns through the tracked setters, so every field that differs from origineel raises
         /// IsModified before base.Reset runs. Criteria is refilled in place, which does not touch
-        /// the flag, and its items are shared with origineel. OpenFeedback is taken by reference.
+        /// the flag, and its items are shared with origineel. OpenFeedback is taken by reference;
+        /// ImplementeertBepalingIds and ToepassingsgebiedIds are copied into new lists.
         /// </summary>
         public override void Reset(TekstregelDto origineel)
         {
@@ -556,6 +559,8 @@ namespace Landarel.Dto
                 this.Criteria.Add(toepasselijkheid);
             }
             this.OpenFeedback = origineel.OpenFeedback;
+            this.ImplementeertBepalingIds = new List<int>(origineel.ImplementeertBepalingIds);
+            this.ToepassingsgebiedIds = new List<int>(origineel.ToepassingsgebiedIds);
             base.Reset(origineel);
         }
 

@@ -70,12 +70,28 @@ public class UndoTests
         taak.Tekst = "Gewijzigd";
         taak.Toelichting = "Gewijzigd";
         taak.GebaseerdOpId = null;
+        taak.ToepassingsgebiedIds = new List<int> { 4 };
+        taak.ImplementeertBepalingIds.Add(5);
         taak.Reset(origineel);
 
         Assert.False(taak.IsModified);
         Assert.Equal("Controleer", taak.Tekst);
         Assert.Equal("Jaarlijks", taak.Toelichting);
         Assert.Equal(origineel.GebaseerdOpId, taak.GebaseerdOpId);
+        Assert.Empty(taak.ToepassingsgebiedIds);
+        Assert.Empty(taak.ImplementeertBepalingIds);
+    }
+
+    [Fact]
+    public void TaakuitvoeringResetRestoresBothBijlagenLists()
+    {
+        var origineel = new TaakuitvoeringDto { Id = 1, Bijlagen = { new BijlageDto { Id = 2 } } };
+        var uitvoering = new TaakuitvoeringDto { Bijlagen = { new BijlageDto { Id = 3 } }, AfgekeurdeBijlagen = { new BijlageDto { Id = 4 } } };
+
+        uitvoering.Reset(origineel);
+
+        Assert.Equal(new[] { 2 }, uitvoering.Bijlagen.Select(b => b.Id));
+        Assert.Empty(uitvoering.AfgekeurdeBijlagen);
     }
 
     [Fact]
