@@ -208,7 +208,7 @@ public class HerhalingJsonConverter : JsonConverter<HerhalingDto>
                 switch (propertyName)
                 {
                     case "dagvandeweek":
-                        dto.DagVanDeWeek = Enum.Parse<DayOfWeek>(reader.GetInt32().ToString() ?? string.Empty);
+                        dto.DagVanDeWeek = (DayOfWeek)reader.GetInt32();
                         break;
                     case "week":
                         dto.Week = reader.GetInt32();
@@ -358,13 +358,13 @@ public class HerhalingJsonConverter : JsonConverter<HerhalingDto>
             writer.WriteNumber("interval", maandelijks.Interval);
             writer.WriteNumber("dagVanDeMaand", maandelijks.DagVanDeMaand);
         }
-        else if (value is RelatiefMaandelijkseHerhalingDto relatiefmaandelijks)
+        else if (value is RelatiefMaandelijkseHerhalingDto relatiefMaandelijks)
         {
             writer.WriteString("type", TypeHerhaling.RelatiefMaandelijks.ToString());
-            writer.WriteNumber("id", relatiefmaandelijks.Id);
-            writer.WriteNumber("interval", relatiefmaandelijks.Interval);
-            writer.WriteNumber("dagVanDeWeek", (int)relatiefmaandelijks.DagVanDeWeek);
-            writer.WriteNumber("week", relatiefmaandelijks.Week);
+            writer.WriteNumber("id", relatiefMaandelijks.Id);
+            writer.WriteNumber("interval", relatiefMaandelijks.Interval);
+            writer.WriteNumber("dagVanDeWeek", (int)relatiefMaandelijks.DagVanDeWeek);
+            writer.WriteNumber("week", relatiefMaandelijks.Week);
         }
         else if (value is JaarlijkseHerhalingDto jaarlijks)
         {
