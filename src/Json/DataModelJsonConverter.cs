@@ -68,7 +68,7 @@ public class DataModelJsonConverter : JsonConverter<DataModelDto>
         reader.Read();
         List<int> templateIds = JsonSerializer.Deserialize<List<int>>(ref reader , options) ?? [];
 
-        // De waarde van dit veld bepaalt andere veldn waarmee het object wordt ingelezen:
+        // De waarde van dit veld bepaalt andere velden waarmee het object wordt ingelezen:
         DataModelDto? result;
         switch ( type )
         {
@@ -185,9 +185,9 @@ public class DataModelJsonConverter : JsonConverter<DataModelDto>
         {
             writer.WriteStartArray( "children" );
 
-            foreach ( var childen in containerModelDto.Children )
+            foreach ( var child in containerModelDto.Children )
             {
-                JsonSerializer.Serialize( writer , childen , options );
+                JsonSerializer.Serialize( writer , child , options );
             }
 
             writer.WriteEndArray();

@@ -123,9 +123,9 @@ public class DataSetJsonConverter : JsonConverter<DataSetDto>
         {
             writer.WriteStartArray( "rows" );
 
-            foreach ( var childen in tableSetDto.Rows )
+            foreach ( var child in tableSetDto.Rows )
             {
-                JsonSerializer.Serialize( writer , childen , options );
+                JsonSerializer.Serialize( writer , child , options );
             }
        
             writer.WriteEndArray();
@@ -134,9 +134,9 @@ public class DataSetJsonConverter : JsonConverter<DataSetDto>
         {
             writer.WriteStartArray( "children" );
 
-            foreach ( var childen in containerSetDto.Children )
+            foreach ( var child in containerSetDto.Children )
             {
-                JsonSerializer.Serialize( writer , childen , options );
+                JsonSerializer.Serialize( writer , child , options );
             }
 
             writer.WriteEndArray();

@@ -23,7 +23,7 @@ public class DataTypeJsonConverter : JsonConverter<DataTypeDto>
             throw new Exception("JSON eigenschap naam niet gevonden");
         }
 
-        string? propertyName = reader.GetString() ?? string.Empty;
+        string propertyName = reader.GetString() ?? string.Empty;
         if (string.Compare(propertyName, "type", ignoreCase: true) != 0)
         {
             throw new Exception("Verwacht: type");
@@ -359,10 +359,10 @@ public class DataTypeJsonConverter : JsonConverter<DataTypeDto>
         {
             writer.WriteString("defaultValue", empListType.DefaultValue);
         }
-        else if (value is ContainerDto continer) 
+        else if (value is ContainerDto container) 
         {
             writer.WriteStartArray("children");
-            foreach (DataTypeDto d in continer.Children)
+            foreach (DataTypeDto d in container.Children)
             {
                 JsonSerializer.Serialize(writer, d, options);
             }
